@@ -1139,7 +1139,7 @@ public class SkinsManager : MonoBehaviour
                 SkinEffect.text = "Effect:" + Environment.NewLine + "Charge refills 20% faster";
                 break;
 
-            case "SunsetRegenbogenGold":
+            case "SunsetGold":
 
                 SkinEffect.text = "Effect:" + Environment.NewLine + "Chance for more Diamonds";
                 break;
