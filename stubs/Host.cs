@@ -82,9 +82,6 @@ namespace UnityEngine {
 				Send(behaviour, "Update");
 			}
 			foreach (Timer timer in timers.Where(t => t.due <= clock).OrderBy(t => t.due).ToList()) {
-				if (!timers.Contains(timer)) {
-					continue;
-				}
 				if (timer.repeat > 0) {
 					timer.due += timer.repeat;
 				}
@@ -150,8 +147,6 @@ namespace UnityEngine {
 
 		internal static void Schedule(MonoBehaviour behaviour, string method, float time, float repeat) =>
 			timers.Add(new Timer { behaviour = behaviour, method = method, due = clock + time, repeat = repeat });
-
-		internal static void CancelInvoke(MonoBehaviour behaviour) => timers.RemoveAll(t => ReferenceEquals(t.behaviour, behaviour));
 
 		internal static void StartCoroutine(MonoBehaviour behaviour, IEnumerator routine) {
 			if (Step(routine)) {

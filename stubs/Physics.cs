@@ -9,9 +9,7 @@ namespace UnityEngine {
 	[Flags]
 	public enum RigidbodyConstraints {
 		None = 0,
-		FreezePositionX = 2,
 		FreezePositionY = 4,
-		FreezePositionZ = 8,
 		FreezeRotationX = 16,
 	}
 
@@ -87,9 +85,9 @@ namespace UnityEngine {
 				float half = own == null ? 0 : own.size.y / 2;
 				Vector3 v = body.velocity;
 				v.y += gravity * dt;
-				if ((body.constraints & RigidbodyConstraints.FreezePositionX) != 0) v.x = 0;
-				if ((body.constraints & RigidbodyConstraints.FreezePositionY) != 0) v.y = 0;
-				if ((body.constraints & RigidbodyConstraints.FreezePositionZ) != 0) v.z = 0;
+				if ((body.constraints & RigidbodyConstraints.FreezePositionY) != 0) {
+					v.y = 0;
+				}
 				Vector3 next = transform.position + v * dt;
 				foreach (Collider ground in Colliders().Where(c => c != own && !c.isTrigger)) {
 					bool above = ground.min.x <= next.x && next.x <= ground.max.x && ground.min.z <= next.z && next.z <= ground.max.z;

@@ -18,9 +18,6 @@ namespace UnityEngine {
 					component.destroyed = true;
 				}
 			}
-			else if (obj is Component component) {
-				component.gameObject.components.Remove(component);
-			}
 			obj.destroyed = true;
 		}
 
@@ -90,10 +87,7 @@ namespace UnityEngine {
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
 
-		public string tag {
-			get => gameObject.tag;
-			set => gameObject.tag = value;
-		}
+		public string tag => gameObject.tag;
 
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 	}
@@ -105,8 +99,6 @@ namespace UnityEngine {
 		public void Invoke(string methodName, float time) => Host.Schedule(this, methodName, time, -1);
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate) => Host.Schedule(this, methodName, time, repeatRate);
-
-		public void CancelInvoke() => Host.CancelInvoke(this);
 
 		// Runs the routine up to its first yield now, and on from there in the frames after.
 		public void StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
