@@ -48,7 +48,7 @@ namespace UnityEngine {
 	}
 
 	public static class Physics {
-		public const float gravity = -9.81f;
+		const float Gravity = -9.81f;
 
 		// True when the ray hits a collider that does not hold its origin.
 		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) {
@@ -79,17 +79,18 @@ namespace UnityEngine {
 		// One physics step: bodies move, land on top of solid boxes, and enter triggers.
 		internal static void Step() {
 			float dt = Time.fixedDeltaTime;
+			List<Collider> colliders = Colliders().ToList();
 			foreach (Rigidbody body in Host.Active().SelectMany(o => o.GetComponents<Rigidbody>()).Where(b => !b.sleeping).ToList()) {
 				Transform transform = body.transform;
 				Collider own = body.GetComponent<Collider>();
 				float half = own == null ? 0 : own.size.y / 2;
 				Vector3 v = body.velocity;
-				v.y += gravity * dt;
+				v.y += Gravity * dt;
 				if ((body.constraints & RigidbodyConstraints.FreezePositionY) != 0) {
 					v.y = 0;
 				}
 				Vector3 next = transform.position + v * dt;
-				foreach (Collider ground in Colliders().Where(c => c != own && !c.isTrigger)) {
+				foreach (Collider ground in colliders.Where(c => c != own && !c.isTrigger)) {
 					bool above = ground.min.x <= next.x && next.x <= ground.max.x && ground.min.z <= next.z && next.z <= ground.max.z;
 					if (above && transform.position.y - half >= ground.max.y - 0.001f && next.y - half < ground.max.y) {
 						next.y = ground.max.y + half;
@@ -101,7 +102,7 @@ namespace UnityEngine {
 				if (own == null) {
 					continue;
 				}
-				foreach (Collider other in Colliders().Where(c => c != own && (c.isTrigger || own.isTrigger)).ToList()) {
+				foreach (Collider other in colliders.Where(c => c != own && (c.isTrigger || own.isTrigger))) {
 					if (!own.Overlaps(other)) {
 						body.touching.Remove(other);
 					}
