@@ -34,7 +34,7 @@ public static class Scenes {
 		bool unlimited = Host.SceneName == "UnlimitedLevel";
 		GameObject cube = new GameObject("Cube") { tag = "Ball" };
 		cube.transform.position = new Vector3(0, 0.5f, 0);
-		cube.AddComponent<Collider>();
+		cube.AddComponent<BoxCollider>();
 		cube.AddComponent<MeshRenderer>().material = new Material("Default");
 		cube.AddComponent<TrailRenderer>().material = new Material("DefaultTrail");
 		cube.AddComponent<ParticleSystem>();
@@ -161,7 +161,7 @@ public static class Scenes {
 	static GameObject Track(float from, float to) {
 		GameObject platform = new GameObject("Platform");
 		platform.transform.position = new Vector3(0, -0.5f, (from + to) / 2);
-		platform.AddComponent<Collider>().size = new Vector3(6, 1, to - from);
+		platform.AddComponent<BoxCollider>().size = new Vector3(6, 1, to - from);
 		return platform;
 	}
 
@@ -169,7 +169,7 @@ public static class Scenes {
 	static GameObject Trigger(string tag, float z) {
 		GameObject trigger = new GameObject(tag) { tag = tag };
 		trigger.transform.position = new Vector3(0, 0.5f, z);
-		Collider collider = trigger.AddComponent<Collider>();
+		BoxCollider collider = trigger.AddComponent<BoxCollider>();
 		collider.isTrigger = true;
 		collider.size = new Vector3(tag == "Diamond" ? 1 : 6, 1, 1);
 		return trigger;

@@ -15,7 +15,7 @@ public class PlatformSpawner : MonoBehaviour {
 	}
 
 	public void SpawnPlatforms() {
-		Vector3 step = new Vector3(0, 0, Platform.GetComponent<Collider>().size.z);
+		Vector3 step = new Vector3(0, 0, Platform.GetComponent<BoxCollider>().size.z);
 		Platform = Instantiate(Platform, Platform.transform.position + step, Platform.transform.rotation);
 		SpawnTrigger = Instantiate(SpawnTrigger, SpawnTrigger.transform.position + step, SpawnTrigger.transform.rotation);
 	}

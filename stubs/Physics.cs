@@ -13,19 +13,26 @@ namespace UnityEngine {
 		FreezeRotationX = 16,
 	}
 
-	// A box of the given size around its transform's position.
+	// A box around its transform's position; a BoxCollider gives its size.
 	public class Collider : Component {
-		public Vector3 size = new Vector3(1, 1, 1);
+		internal Vector3 box = new Vector3(1, 1, 1);
 		public bool isTrigger;
 
-		internal Vector3 min => transform.position - size / 2;
-		internal Vector3 max => transform.position + size / 2;
+		internal Vector3 min => transform.position - box / 2;
+		internal Vector3 max => transform.position + box / 2;
 
 		internal bool Holds(Vector3 point) => min.x <= point.x && point.x <= max.x
 			&& min.y <= point.y && point.y <= max.y && min.z <= point.z && point.z <= max.z;
 
 		internal bool Overlaps(Collider other) => min.x < other.max.x && other.min.x < max.x
 			&& min.y < other.max.y && other.min.y < max.y && min.z < other.max.z && other.min.z < max.z;
+	}
+
+	public class BoxCollider : Collider {
+		public Vector3 size {
+			get => box;
+			set => box = value;
+		}
 	}
 
 	public class Rigidbody : Component {
@@ -83,7 +90,7 @@ namespace UnityEngine {
 			foreach (Rigidbody body in Host.Active().SelectMany(o => o.GetComponents<Rigidbody>()).Where(b => !b.sleeping).ToList()) {
 				Transform transform = body.transform;
 				Collider own = body.GetComponent<Collider>();
-				float half = own == null ? 0 : own.size.y / 2;
+				float half = own == null ? 0 : own.box.y / 2;
 				Vector3 v = body.velocity;
 				v.y += Gravity * dt;
 				if ((body.constraints & RigidbodyConstraints.FreezePositionY) != 0) {
