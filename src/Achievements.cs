@@ -25,6 +25,7 @@ public class Achievements : MonoBehaviour
     {
         if (!PlayerPrefs.HasKey("DiamondsRequired"))
         {
+            DiamondsSlider.maxValue = 100;
             DiamondsSlider.value = PlayerPrefs.GetInt("DiamondsAchievement");
             if (DiamondsSlider.value <= DiamondsSlider.maxValue)
             {
@@ -34,6 +35,7 @@ public class Achievements : MonoBehaviour
             {
                 DiamondsRequired.text = (100 + " / " + 100 + " diamonds").ToString();
             }
+            DiamondsReward.text = 15.ToString();
         }
         if (PlayerPrefs.GetString("DiamondsRequired") == "Level2")
         {
@@ -70,15 +72,17 @@ public class Achievements : MonoBehaviour
         //-------------------------------------
         if (!PlayerPrefs.HasKey("OverallScore"))
         {
+            ScoreSlider.maxValue = 3000;
             ScoreSlider.value = PlayerPrefs.GetInt("OverallScoreAchievement");
             if (ScoreSlider.value <= ScoreSlider.maxValue)
             {
-                OverallScore.text = (PlayerPrefs.GetInt("OverallScoreAchievement") + " / " + 3000 + " score").ToString();
+                OverallScore.text = (ScoreSlider.value + " / " + 3000 + " score").ToString();
             }
             else
             {
                 OverallScore.text = (3000 + " / " + 3000 + " score").ToString();
             }
+            ScoreReward.text = "20";
         }
         if (PlayerPrefs.GetString("OverallScore") == "Level2")
         {
@@ -115,15 +119,17 @@ public class Achievements : MonoBehaviour
         //------------------------------------
         if (!PlayerPrefs.HasKey("SkinsGot"))
         {
+            SkinsGotSlider.maxValue = 5;
             SkinsGotSlider.value = PlayerPrefs.GetInt("SkinsGotAchievement");
             if (SkinsGotSlider.value <= SkinsGotSlider.maxValue)
             {
-                SkinsGot.text = (PlayerPrefs.GetInt("SkinsGotAchievement") + " / " + 5 + " Skins").ToString();
+                SkinsGot.text = (SkinsGotSlider.value + " / " + 5 + " Skins").ToString();
             }
             else
             {
                 SkinsGot.text = (5 + " / " + 5 + " Skins").ToString();
             }
+            SkinsGotReward.text = "30";
         }
         if (PlayerPrefs.GetString("SkinsGot") == "Level2")
         {
@@ -160,15 +166,17 @@ public class Achievements : MonoBehaviour
         //-------------------------------
         if (!PlayerPrefs.HasKey("TrailsGot"))
         {
+            TrailsGotSlider.maxValue = 5;
             TrailsGotSlider.value = PlayerPrefs.GetInt("TrailsGotAchievement");
             if (TrailsGotSlider.value <= TrailsGotSlider.maxValue)
             {
-                TrailsGot.text = (PlayerPrefs.GetInt("TrailsGotAchievement") + " / " + 5 + " Trails").ToString();
+                TrailsGot.text = (TrailsGotSlider.value + " / " + 5 + " Trails").ToString();
             }
             else
             {
                 TrailsGot.text = (5 + " / " + 5 + " Trails").ToString();
             }
+            TrailsGotReward.text = "30";
         }
         if (PlayerPrefs.GetString("TrailsGot") == "Level2")
         {
@@ -205,15 +213,17 @@ public class Achievements : MonoBehaviour
         //------------------------------
         if (!PlayerPrefs.HasKey("ChestsOpened"))
         {
+            ChestsOpenedSlider.maxValue = 10;
             ChestsOpenedSlider.value = PlayerPrefs.GetInt("ChestsOpenedAchievement");
             if (ChestsOpenedSlider.value <= ChestsOpenedSlider.maxValue)
             {
-                ChestsOpened.text = (PlayerPrefs.GetInt("ChestsOpenedAchievement") + " / " + 10 + " chests opened").ToString();
+                ChestsOpened.text = (ChestsOpenedSlider.value + " / " + 10 + " chests opened").ToString();
             }
             else
             {
                 ChestsOpened.text = (10 + " / " + 10 + " chests opened").ToString();
             }
+            ChestsOpenedReward.text = "20";
         }
         if (PlayerPrefs.GetString("ChestsOpened") == "Level2")
         {
@@ -250,15 +260,17 @@ public class Achievements : MonoBehaviour
         //---------------------
         if (!PlayerPrefs.HasKey("TimesRevived"))
         {
+            TimesRevivedSlider.maxValue = 5;
             TimesRevivedSlider.value = PlayerPrefs.GetInt("TimesRevivedAchievement");
             if (TimesRevivedSlider.value <= TimesRevivedSlider.maxValue)
             {
-                TimesRevived.text = (PlayerPrefs.GetInt("TimesRevivedAchievement") + " / " + 5 + " revived").ToString();
+                TimesRevived.text = (TimesRevivedSlider.value + " / " + 5 + " revived").ToString();
             }
             else
             {
                 TimesRevived.text = (5 + " / " + 5 + " revived").ToString();
             }
+            TimesRevivedReward.text = "30";
         }
         if (PlayerPrefs.GetString("TimesRevived") == "Level2")
         {
@@ -295,15 +307,17 @@ public class Achievements : MonoBehaviour
         //--------------------------
         if (!PlayerPrefs.HasKey("GamesPlayed"))
         {
+            GamesPlayedSlider.maxValue = 10;
             GamesPlayedSlider.value = PlayerPrefs.GetInt("GamesPlayedAchievement");
             if (GamesPlayedSlider.value <= GamesPlayedSlider.maxValue)
             {
-                GamesPlayed.text = (PlayerPrefs.GetInt("GamesPlayedAchievement") + " / " + 10 + " played").ToString();
+                GamesPlayed.text = (GamesPlayedSlider.value + " / " + 10 + " played").ToString();
             }
             else
             {
                 GamesPlayed.text = (10 + " / " + 10 + " played").ToString();
             }
+            GamesPlayedReward.text = "50";
         }
         if (PlayerPrefs.GetString("GamesPlayed") == "Level2")
         {
@@ -340,15 +354,17 @@ public class Achievements : MonoBehaviour
         //-------------------------
         if (!PlayerPrefs.HasKey("TrapsDestroyed"))
         {
+            TrapsDestroyedSlider.maxValue = 30;
             TrapsDestroyedSlider.value = PlayerPrefs.GetInt("TrapsDestroyedAchievement");
             if (TrapsDestroyedSlider.value <= TrapsDestroyedSlider.maxValue)
             {
-                TrapsDestroyed.text = (PlayerPrefs.GetInt("TrapsDestroyedAchievement") + " / " + 30 + " destroyed").ToString();
+                TrapsDestroyed.text = (TrapsDestroyedSlider.value + " / " + 30 + " destroyed").ToString();
             }
             else
             {
                 TrapsDestroyed.text = (30 + " / " + 30 + " destroyed").ToString();
             }
+            TrapsDestroyedReward.text = "50";
         }
         if (PlayerPrefs.GetString("TrapsDestroyed") == "Level2")
         {
@@ -362,7 +378,7 @@ public class Achievements : MonoBehaviour
             {
                 TrapsDestroyed.text = (90 + " / " + 90 + " destroyed").ToString();
             }
-            TrapsDestroyedReward.text = "60";
+            TrapsDestroyedReward.text = "100";
         }
         if (PlayerPrefs.GetString("TrapsDestroyed") == "Level3")
         {
@@ -376,7 +392,7 @@ public class Achievements : MonoBehaviour
             {
                 TrapsDestroyed.text = 200 + " / " + 200 + " destroyed";
             }
-            TrapsDestroyedReward.text = "150";
+            TrapsDestroyedReward.text = "300";
         }
         if (TrapsDestroyedSlider.value == TrapsDestroyedSlider.maxValue)
         {

@@ -268,24 +268,24 @@ public class BallMotor : MonoBehaviour {
 				Vector3 v3 = Vector3.right;
 				v3.x = horizontalSpeed;
 				rb.AddForce(v3 * horizontalSpeed * Time.fixedDeltaTime);
-				transform.SetPositionAndRotation(transform.position, new Quaternion(0, 0, 0, 0));
+				transform.SetPositionAndRotation(transform.position, Quaternion.identity);
 			}
 			if (MovingRight == true) {
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 				Vector3 v3 = Vector3.left;
 				v3.x = -horizontalSpeed;
 				rb.AddForce(v3 * horizontalSpeed * Time.fixedDeltaTime);
-				transform.SetPositionAndRotation(transform.position, new Quaternion(0, 0, 0, 0));
+				transform.SetPositionAndRotation(transform.position, Quaternion.identity);
 			}
 			MovingLeft = false;
 			MovingRight = false;
 		}
 		else {
 			GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY;
-			GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotationX;
+			GetComponent<Rigidbody>().constraints |= RigidbodyConstraints.FreezeRotationX;
 			MovingLeft = false;
 			MovingRight = false;
-			transform.SetPositionAndRotation(transform.position, new Quaternion(0, 0, 0, 0));
+			transform.SetPositionAndRotation(transform.position, Quaternion.identity);
 		}
 
 	}

@@ -30,7 +30,7 @@ public class Dreamlo : MonoBehaviour {
 	}
 
 	IEnumerator UploadNewHighscore(string name, int score) {
-		UnityWebRequest www = UnityWebRequest.Get(webURL + privateCode + "/add/" + Uri.EscapeDataString(name) + "/" + score);
+		using UnityWebRequest www = UnityWebRequest.Get(webURL + privateCode + "/add/" + Uri.EscapeDataString(name) + "/" + score);
 		yield return www.SendWebRequest();
 		if (string.IsNullOrEmpty(www.error)) {
 			StartCoroutine(DownloadHighscores());
@@ -41,7 +41,7 @@ public class Dreamlo : MonoBehaviour {
 	}
 
 	IEnumerator DownloadHighscores() {
-		UnityWebRequest www = UnityWebRequest.Get(webURL + publicCode + "/pipe");
+		using UnityWebRequest www = UnityWebRequest.Get(webURL + publicCode + "/pipe");
 		yield return www.SendWebRequest();
 		if (string.IsNullOrEmpty(www.error)) {
 			FormatHighscores(www.downloadHandler.text);

@@ -217,8 +217,6 @@ public class UiManager : MonoBehaviour
 
         }
  
-        CollectedDiamonds.text = Diamonds.ToString();
-
         if (currentScene.name == "UnlimitedLevel") 
         {
             score1.text.TrimEnd();
@@ -226,6 +224,8 @@ public class UiManager : MonoBehaviour
             DiamondsToAdd.text = string.Empty;
             Diamonds += DiamondsToAddInt;
         }
+
+        CollectedDiamonds.text = Diamonds.ToString();
 
         PlayerPrefs.SetInt("Diamonds", Diamonds);
     }
@@ -280,8 +280,8 @@ public void reset(int scene)
 
             if (BallCountInfoBool && GameManager.instance.BallsCount < 6)
             {
-                if ((int)GameManager.instance.SecondsLeft % 60 < 10) { BallInfoText.text = "Balls left " + (GameManager.instance.BallsCount - 1).ToString()  + "\nNew Ball in: " + Mathf.Floor(GameManager.instance.SecondsLeft / 60) + ":0" + Mathf.RoundToInt(GameManager.instance.SecondsLeft % 60) + " Minutes"; }
-                else { BallInfoText.text = "Balls left " + (GameManager.instance.BallsCount - 1).ToString() + "\nNew Ball in: " + Mathf.Floor(GameManager.instance.SecondsLeft / 60) + ":" + Mathf.RoundToInt(GameManager.instance.SecondsLeft % 60) + " Minutes"; }
+                if ((int)GameManager.instance.SecondsLeft % 60 < 10) { BallInfoText.text = "Balls left " + (GameManager.instance.BallsCount - 1).ToString()  + "\nNew Ball in: " + Mathf.Floor(GameManager.instance.SecondsLeft / 60) + ":0" + (int)GameManager.instance.SecondsLeft % 60 + " Minutes"; }
+                else { BallInfoText.text = "Balls left " + (GameManager.instance.BallsCount - 1).ToString() + "\nNew Ball in: " + Mathf.Floor(GameManager.instance.SecondsLeft / 60) + ":" + (int)GameManager.instance.SecondsLeft % 60 + " Minutes"; }
             }
 
             if (BallCountInfoBool && GameManager.instance.BallsCount >= 6) { BallInfoText.text = "You have " + (GameManager.instance.BallsCount - 1) + " Cubes, counter starts under 5";  }

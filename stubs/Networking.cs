@@ -19,7 +19,7 @@ namespace UnityEngine.Networking {
 		public string text { get; internal set; } = "";
 	}
 
-	public class UnityWebRequest {
+	public class UnityWebRequest : IDisposable {
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		public string url;
 		public DownloadHandler downloadHandler = new DownloadHandler();
@@ -27,11 +27,14 @@ namespace UnityEngine.Networking {
 
 		public static UnityWebRequest Get(string uri) => new UnityWebRequest { url = uri };
 
+		// The response is released once read; the shared client holds the connections.
+		public void Dispose() { }
+
 		public UnityWebRequestAsyncOperation SendWebRequest() => new UnityWebRequestAsyncOperation { task = Send() };
 
 		async Task Send() {
 			try {
-				HttpResponseMessage response = await client.GetAsync(url);
+				using HttpResponseMessage response = await client.GetAsync(url);
 				downloadHandler.text = await response.Content.ReadAsStringAsync();
 				if (!response.IsSuccessStatusCode) {
 					error = "HTTP/1.1 " + (int)response.StatusCode + " " + response.ReasonPhrase;
