@@ -128,8 +128,7 @@ public class BallMotor : MonoBehaviour {
 			WatchAd.SetActive(false);
 		}
 		if (scene.name == "UnlimitedLevel") {
-			Vector3 Position = gameObject.transform.position;
-			ChargeParticle.transform.position = Position;
+			ChargeParticle.transform.position = transform.position;
 			if (ChargeBar.GetComponent<Slider>().value <= 1f) {
 				SpeedToCharge = 0f;
 				Charges++;
@@ -244,7 +243,7 @@ public class BallMotor : MonoBehaviour {
 		v3.z = -moveSpeed;
 		rb.AddForce(v3 * -moveSpeed * 0.18f * Time.fixedDeltaTime / -speed);
 
-		GetComponent<Rigidbody>().transform.GetComponent<ParticleSystem>().startColor = Particles;
+		GetComponent<ParticleSystem>().startColor = Particles;
 
 
 
@@ -395,8 +394,7 @@ public class BallMotor : MonoBehaviour {
 			Jump();
 		}
 		if (col.gameObject.tag == "SpeedUp" && gameObject.transform.tag == "Ball") {
-			float nice = 4.5f;
-			SpeedUp(nice);
+			SpeedUp(4.5f);
 
 			rb.constraints = RigidbodyConstraints.FreezeRotationX;
 		}

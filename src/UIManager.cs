@@ -150,8 +150,6 @@ public class UiManager : MonoBehaviour
 
     public void UpdateBalls()
     {
-        Scene currentScene = SceneManager.GetActiveScene();
-
         if (BallCount.text != string.Empty) { BallCount.text = PlayerPrefs.GetInt("BallsCount") + " Cubes left"; }
 
 
@@ -219,7 +217,6 @@ public class UiManager : MonoBehaviour
  
         if (currentScene.name == "UnlimitedLevel") 
         {
-            score1.text.TrimEnd();
             score1.text = string.Empty;
             DiamondsToAdd.text = string.Empty;
             Diamonds += DiamondsToAddInt;
