@@ -29,13 +29,13 @@ public class Achievements : MonoBehaviour
             DiamondsSlider.value = PlayerPrefs.GetInt("DiamondsAchievement");
             if (DiamondsSlider.value <= DiamondsSlider.maxValue)
             {
-                DiamondsRequired.text = (DiamondsSlider.value + " / " + 100 + " diamonds").ToString();
+                DiamondsRequired.text = DiamondsSlider.value + " / " + 100 + " diamonds";
             }
             else
             {
-                DiamondsRequired.text = (100 + " / " + 100 + " diamonds").ToString();
+                DiamondsRequired.text = 100 + " / " + 100 + " diamonds";
             }
-            DiamondsReward.text = 15.ToString();
+            DiamondsReward.text = "15";
         }
         if (PlayerPrefs.GetString("DiamondsRequired") == "Level2")
         {
@@ -43,13 +43,13 @@ public class Achievements : MonoBehaviour
             DiamondsSlider.value = PlayerPrefs.GetInt("DiamondsAchievement");
             if (DiamondsSlider.value <= DiamondsSlider.maxValue)
             {
-                DiamondsRequired.text = (DiamondsSlider.value + " / " + 1000 + " diamonds").ToString();
+                DiamondsRequired.text = DiamondsSlider.value + " / " + 1000 + " diamonds";
             }
             else
             {
-                DiamondsRequired.text = (1000 + " / " + 1000 + " diamonds").ToString();
+                DiamondsRequired.text = 1000 + " / " + 1000 + " diamonds";
             }
-            DiamondsReward.text = 50.ToString();
+            DiamondsReward.text = "50";
         }
         if (PlayerPrefs.GetString("DiamondsRequired") == "Level3")
         {
@@ -57,13 +57,13 @@ public class Achievements : MonoBehaviour
             DiamondsSlider.value = PlayerPrefs.GetInt("DiamondsAchievement");
             if (DiamondsSlider.value <= DiamondsSlider.maxValue)
             {
-                DiamondsRequired.text = (DiamondsSlider.value + " / " + 5000 + " diamonds").ToString();
+                DiamondsRequired.text = DiamondsSlider.value + " / " + 5000 + " diamonds";
             }
             else
             {
-                DiamondsRequired.text = (5000 + " / " + 5000 + " diamonds").ToString();
+                DiamondsRequired.text = 5000 + " / " + 5000 + " diamonds";
             }
-            DiamondsReward.text = 200.ToString();
+            DiamondsReward.text = "200";
         }
         if (DiamondsSlider.value == DiamondsSlider.maxValue)
         {
@@ -76,11 +76,11 @@ public class Achievements : MonoBehaviour
             ScoreSlider.value = PlayerPrefs.GetInt("OverallScoreAchievement");
             if (ScoreSlider.value <= ScoreSlider.maxValue)
             {
-                OverallScore.text = (ScoreSlider.value + " / " + 3000 + " score").ToString();
+                OverallScore.text = ScoreSlider.value + " / " + 3000 + " score";
             }
             else
             {
-                OverallScore.text = (3000 + " / " + 3000 + " score").ToString();
+                OverallScore.text = 3000 + " / " + 3000 + " score";
             }
             ScoreReward.text = "20";
         }
@@ -90,11 +90,11 @@ public class Achievements : MonoBehaviour
             ScoreSlider.value = PlayerPrefs.GetInt("OverallScoreAchievement");
             if (ScoreSlider.value <= ScoreSlider.maxValue)
             {
-                OverallScore.text = (ScoreSlider.value + " / " + 10000 + " score").ToString();
+                OverallScore.text = ScoreSlider.value + " / " + 10000 + " score";
             }
             else
             {
-                OverallScore.text = (10000 + " / " + 10000 + " score").ToString();
+                OverallScore.text = 10000 + " / " + 10000 + " score";
             }
             ScoreReward.text = "120";
         }
@@ -104,11 +104,11 @@ public class Achievements : MonoBehaviour
             ScoreSlider.value = PlayerPrefs.GetInt("OverallScoreAchievement");
             if (ScoreSlider.value <= ScoreSlider.maxValue)
             {
-                OverallScore.text = (ScoreSlider.value + " / " + 50000 + " score").ToString();
+                OverallScore.text = ScoreSlider.value + " / " + 50000 + " score";
             }
             else
             {
-                OverallScore.text = (50000 + " / " + 50000 + " score").ToString();
+                OverallScore.text = 50000 + " / " + 50000 + " score";
             }
             ScoreReward.text = "300";
         }
@@ -123,11 +123,11 @@ public class Achievements : MonoBehaviour
             SkinsGotSlider.value = PlayerPrefs.GetInt("SkinsGotAchievement");
             if (SkinsGotSlider.value <= SkinsGotSlider.maxValue)
             {
-                SkinsGot.text = (SkinsGotSlider.value + " / " + 5 + " Skins").ToString();
+                SkinsGot.text = SkinsGotSlider.value + " / " + 5 + " Skins";
             }
             else
             {
-                SkinsGot.text = (5 + " / " + 5 + " Skins").ToString();
+                SkinsGot.text = 5 + " / " + 5 + " Skins";
             }
             SkinsGotReward.text = "30";
         }
@@ -137,11 +137,11 @@ public class Achievements : MonoBehaviour
             SkinsGotSlider.value = PlayerPrefs.GetInt("SkinsGotAchievement");
             if (SkinsGotSlider.value <= SkinsGotSlider.maxValue)
             {
-                SkinsGot.text = (SkinsGotSlider.value + " / " + 10 + " Skins").ToString();
+                SkinsGot.text = SkinsGotSlider.value + " / " + 10 + " Skins";
             }
             else
             {
-                SkinsGot.text = (10 + " / " + 10 + " Skins").ToString();
+                SkinsGot.text = 10 + " / " + 10 + " Skins";
             }
             SkinsGotReward.text = "60";
         }
@@ -151,11 +151,11 @@ public class Achievements : MonoBehaviour
             SkinsGotSlider.value = PlayerPrefs.GetInt("SkinsGotAchievement");
             if (SkinsGotSlider.value <= SkinsGotSlider.maxValue)
             {
-                SkinsGot.text = (SkinsGotSlider.value + " / " + 30 + " Skins").ToString();
+                SkinsGot.text = SkinsGotSlider.value + " / " + 30 + " Skins";
             }
             else
             {
-                SkinsGot.text = (30 + " / " + 30 + " Skins").ToString();
+                SkinsGot.text = 30 + " / " + 30 + " Skins";
             }
             SkinsGotReward.text = "200";
         }
@@ -170,11 +170,11 @@ public class Achievements : MonoBehaviour
             TrailsGotSlider.value = PlayerPrefs.GetInt("TrailsGotAchievement");
             if (TrailsGotSlider.value <= TrailsGotSlider.maxValue)
             {
-                TrailsGot.text = (TrailsGotSlider.value + " / " + 5 + " Trails").ToString();
+                TrailsGot.text = TrailsGotSlider.value + " / " + 5 + " Trails";
             }
             else
             {
-                TrailsGot.text = (5 + " / " + 5 + " Trails").ToString();
+                TrailsGot.text = 5 + " / " + 5 + " Trails";
             }
             TrailsGotReward.text = "30";
         }
@@ -184,11 +184,11 @@ public class Achievements : MonoBehaviour
             TrailsGotSlider.value = PlayerPrefs.GetInt("TrailsGotAchievement");
             if (TrailsGotSlider.value <= TrailsGotSlider.maxValue)
             {
-                TrailsGot.text = (TrailsGotSlider.value + " / " + 10 + " Trails").ToString();
+                TrailsGot.text = TrailsGotSlider.value + " / " + 10 + " Trails";
             }
             else
             {
-                TrailsGot.text = (10 + " / " + 10 + " Trails").ToString();
+                TrailsGot.text = 10 + " / " + 10 + " Trails";
             }
             TrailsGotReward.text = "60";
         }
@@ -198,11 +198,11 @@ public class Achievements : MonoBehaviour
             TrailsGotSlider.value = PlayerPrefs.GetInt("TrailsGotAchievement");
             if (TrailsGotSlider.value <= TrailsGotSlider.maxValue)
             {
-                TrailsGot.text = (TrailsGotSlider.value + " / " + 30 + " Trails").ToString();
+                TrailsGot.text = TrailsGotSlider.value + " / " + 30 + " Trails";
             }
             else
             {
-                TrailsGot.text = (30 + " / " + 30 + " Trails").ToString();
+                TrailsGot.text = 30 + " / " + 30 + " Trails";
             }
             TrailsGotReward.text = "200";
         }
@@ -217,11 +217,11 @@ public class Achievements : MonoBehaviour
             ChestsOpenedSlider.value = PlayerPrefs.GetInt("ChestsOpenedAchievement");
             if (ChestsOpenedSlider.value <= ChestsOpenedSlider.maxValue)
             {
-                ChestsOpened.text = (ChestsOpenedSlider.value + " / " + 10 + " chests opened").ToString();
+                ChestsOpened.text = ChestsOpenedSlider.value + " / " + 10 + " chests opened";
             }
             else
             {
-                ChestsOpened.text = (10 + " / " + 10 + " chests opened").ToString();
+                ChestsOpened.text = 10 + " / " + 10 + " chests opened";
             }
             ChestsOpenedReward.text = "20";
         }
@@ -231,11 +231,11 @@ public class Achievements : MonoBehaviour
             ChestsOpenedSlider.value = PlayerPrefs.GetInt("ChestsOpenedAchievement");
             if (ChestsOpenedSlider.value <= ChestsOpenedSlider.maxValue)
             {
-                ChestsOpened.text = (ChestsOpenedSlider.value + " / " + 25 + " chests opened").ToString();
+                ChestsOpened.text = ChestsOpenedSlider.value + " / " + 25 + " chests opened";
             }
             else
             {
-                ChestsOpened.text = (25 + " / " + 25 + " chests opened").ToString();
+                ChestsOpened.text = 25 + " / " + 25 + " chests opened";
             }
             ChestsOpenedReward.text = "70";
         }
@@ -245,11 +245,11 @@ public class Achievements : MonoBehaviour
             ChestsOpenedSlider.value = PlayerPrefs.GetInt("ChestsOpenedAchievement");
             if (ChestsOpenedSlider.value <= ChestsOpenedSlider.maxValue)
             {
-                ChestsOpened.text = (ChestsOpenedSlider.value + " / " + 50 + " chests opened").ToString();
+                ChestsOpened.text = ChestsOpenedSlider.value + " / " + 50 + " chests opened";
             }
             else
             {
-                ChestsOpened.text = (50 + " / " + 50 + " chests opened").ToString();
+                ChestsOpened.text = 50 + " / " + 50 + " chests opened";
             }
             ChestsOpenedReward.text = "150";
         }
@@ -264,11 +264,11 @@ public class Achievements : MonoBehaviour
             TimesRevivedSlider.value = PlayerPrefs.GetInt("TimesRevivedAchievement");
             if (TimesRevivedSlider.value <= TimesRevivedSlider.maxValue)
             {
-                TimesRevived.text = (TimesRevivedSlider.value + " / " + 5 + " revived").ToString();
+                TimesRevived.text = TimesRevivedSlider.value + " / " + 5 + " revived";
             }
             else
             {
-                TimesRevived.text = (5 + " / " + 5 + " revived").ToString();
+                TimesRevived.text = 5 + " / " + 5 + " revived";
             }
             TimesRevivedReward.text = "30";
         }
@@ -278,11 +278,11 @@ public class Achievements : MonoBehaviour
             TimesRevivedSlider.value = PlayerPrefs.GetInt("TimesRevivedAchievement");
             if (TimesRevivedSlider.value <= TimesRevivedSlider.maxValue)
             {
-                TimesRevived.text = (TimesRevivedSlider.value + " / " + 20 + " revived").ToString();
+                TimesRevived.text = TimesRevivedSlider.value + " / " + 20 + " revived";
             }
             else
             {
-                TimesRevived.text = (20 + " / " + 20 + " revived").ToString();
+                TimesRevived.text = 20 + " / " + 20 + " revived";
             }
             TimesRevivedReward.text = "90";
         }
@@ -292,11 +292,11 @@ public class Achievements : MonoBehaviour
             TimesRevivedSlider.value = PlayerPrefs.GetInt("TimesRevivedAchievement");
             if (TimesRevivedSlider.value <= TimesRevivedSlider.maxValue)
             {
-                TimesRevived.text = (TimesRevivedSlider.value + " / " + 40 + " revived").ToString();
+                TimesRevived.text = TimesRevivedSlider.value + " / " + 40 + " revived";
             }
             else
             {
-                TimesRevived.text = (40 + " / " + 40 + " revived").ToString();
+                TimesRevived.text = 40 + " / " + 40 + " revived";
             }
             TimesRevivedReward.text = "160";
         }
@@ -311,11 +311,11 @@ public class Achievements : MonoBehaviour
             GamesPlayedSlider.value = PlayerPrefs.GetInt("GamesPlayedAchievement");
             if (GamesPlayedSlider.value <= GamesPlayedSlider.maxValue)
             {
-                GamesPlayed.text = (GamesPlayedSlider.value + " / " + 10 + " played").ToString();
+                GamesPlayed.text = GamesPlayedSlider.value + " / " + 10 + " played";
             }
             else
             {
-                GamesPlayed.text = (10 + " / " + 10 + " played").ToString();
+                GamesPlayed.text = 10 + " / " + 10 + " played";
             }
             GamesPlayedReward.text = "50";
         }
@@ -325,11 +325,11 @@ public class Achievements : MonoBehaviour
             GamesPlayedSlider.value = PlayerPrefs.GetInt("GamesPlayedAchievement");
             if (GamesPlayedSlider.value <= GamesPlayedSlider.maxValue)
             {
-                GamesPlayed.text = (GamesPlayedSlider.value + " / " + 50 + " played").ToString();
+                GamesPlayed.text = GamesPlayedSlider.value + " / " + 50 + " played";
             }
             else
             {
-                GamesPlayed.text = (GamesPlayedSlider.maxValue + " / " + 50 + " played").ToString();
+                GamesPlayed.text = GamesPlayedSlider.maxValue + " / " + 50 + " played";
             }
             GamesPlayedReward.text = "100";
         }
@@ -339,11 +339,11 @@ public class Achievements : MonoBehaviour
             GamesPlayedSlider.value = PlayerPrefs.GetInt("GamesPlayedAchievement");
             if (GamesPlayedSlider.value <= GamesPlayedSlider.maxValue)
             {
-                GamesPlayed.text = (GamesPlayedSlider.value + " / " + 100 + " played").ToString();
+                GamesPlayed.text = GamesPlayedSlider.value + " / " + 100 + " played";
             }
             else
             {
-                GamesPlayed.text = (100 + " / " + 100 + " played").ToString();
+                GamesPlayed.text = 100 + " / " + 100 + " played";
             }
             GamesPlayedReward.text = "300";
         }
@@ -358,11 +358,11 @@ public class Achievements : MonoBehaviour
             TrapsDestroyedSlider.value = PlayerPrefs.GetInt("TrapsDestroyedAchievement");
             if (TrapsDestroyedSlider.value <= TrapsDestroyedSlider.maxValue)
             {
-                TrapsDestroyed.text = (TrapsDestroyedSlider.value + " / " + 30 + " destroyed").ToString();
+                TrapsDestroyed.text = TrapsDestroyedSlider.value + " / " + 30 + " destroyed";
             }
             else
             {
-                TrapsDestroyed.text = (30 + " / " + 30 + " destroyed").ToString();
+                TrapsDestroyed.text = 30 + " / " + 30 + " destroyed";
             }
             TrapsDestroyedReward.text = "50";
         }
@@ -372,11 +372,11 @@ public class Achievements : MonoBehaviour
             TrapsDestroyedSlider.value = PlayerPrefs.GetInt("TrapsDestroyedAchievement");
             if (TrapsDestroyedSlider.value <= TrapsDestroyedSlider.maxValue)
             {
-                TrapsDestroyed.text = (TrapsDestroyedSlider.value + " / " + 90 + " destroyed").ToString();
+                TrapsDestroyed.text = TrapsDestroyedSlider.value + " / " + 90 + " destroyed";
             }
             else
             {
-                TrapsDestroyed.text = (90 + " / " + 90 + " destroyed").ToString();
+                TrapsDestroyed.text = 90 + " / " + 90 + " destroyed";
             }
             TrapsDestroyedReward.text = "100";
         }
@@ -386,7 +386,7 @@ public class Achievements : MonoBehaviour
             TrapsDestroyedSlider.value = PlayerPrefs.GetInt("TrapsDestroyedAchievement");
             if (TrapsDestroyedSlider.value <= TrapsDestroyedSlider.maxValue)
             {
-                TrapsDestroyed.text = (TrapsDestroyedSlider.value + " / " + 200 + " destroyed").ToString();
+                TrapsDestroyed.text = TrapsDestroyedSlider.value + " / " + 200 + " destroyed";
             }
             else
             {
