@@ -6,8 +6,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One test a job of the game, played as a player would.
-public class JobTests : Player {
+// One test for each part of the game, played as a player would.
+public class GameplayTests : Player {
 
 	[Fact]
 	public void Level1RunGoesOverPadsAndGapThenFallsAndSaves() {

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The rules and branches that the jobs rest on.
+// The rules and branches that the gameplay rests on.
 public class RuleTests : Player {
 
 	[Fact]
